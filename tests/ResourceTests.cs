@@ -7,12 +7,9 @@ namespace WiFiPlugWidgets.Tests
 {
 	public class ResourceTests
 	{
-		static int[] Ids(Type kind)
+		static FieldInfo[] Constants(Type kind)
 		{
-			return kind.GetFields(BindingFlags.Public | BindingFlags.Static)
-				.Where(f => f.IsLiteral)
-				.Select(f => (int)f.GetRawConstantValue()!)
-				.ToArray();
+			return kind.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.IsLiteral).ToArray();
 		}
 
 		[Fact]
@@ -22,7 +19,7 @@ namespace WiFiPlugWidgets.Tests
 			Assert.Contains(typeof(Resource.Layout), kinds);
 			foreach (var kind in kinds)
 			{
-				var ids = Ids(kind);
+				var ids = Constants(kind).Select(f => (int)f.GetRawConstantValue()!).ToArray();
 				Assert.NotEmpty(ids);
 				Assert.All(ids, id => Assert.Equal(0x7f, (id >> 24) & 0xff));
 				Assert.Single(ids.Select(id => (id >> 16) & 0xff).Distinct());
@@ -33,7 +30,7 @@ namespace WiFiPlugWidgets.Tests
 		[Fact]
 		public void StyleableIndicesPickTheirAttributes()
 		{
-			var indices = typeof(Resource.Styleable).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.IsLiteral).ToArray();
+			var indices = Constants(typeof(Resource.Styleable));
 			Assert.NotEmpty(indices);
 			foreach (var index in indices)
 			{
